@@ -30,19 +30,22 @@ namespace qiantaoflash
             adapter.Fill(ds);
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                // Each row adds a categories block holding one label, then its cardID set; the
-                // output is a JavaScript string concatenation ending in '+'.
-                flash += "'<categories>'+'<category label=" + '"' + dr["transType"].ToString() + '"' + "/>'+'</categories>'+";
-                flash += "'<set value="+ '"' + dr["cardID"].ToString() + '"' + "/>'+";
+                // Each row adds '<set label="transType" value="cardID"/>'+ to the page's script.
+                flash += "'<set label=" + '"' + Encode(dr["transType"]) + '"';
+                flash += " value="+ '"' + Encode(dr["cardID"]) + '"' + "/>'+";
             }
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                flash1 += "'<set value=" + '"' + dr["transMoney"].ToString() + '"' + "/>'+";
+                flash1 += "'<set value=" + '"' + Encode(dr["transMoney"]) + '"' + "/>'+";
             }
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
-                flash2 += "'<set value=" + '"' + dr["transInfoID"].ToString() + '"' + "/>'+";
+                flash2 += "'<set value=" + '"' + Encode(dr["transInfoID"]) + '"' + "/>'+";
             }
+        }
+        protected string Encode(object value)
+        {
+            return HttpUtility.JavaScriptStringEncode(HttpUtility.HtmlEncode(value));
         }
     }
 }
